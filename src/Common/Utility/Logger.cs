@@ -20,11 +20,11 @@ namespace Common.Utility
 
             if (CurrentAssemblyName == CommonResource.MainExeAssemlyName)
             {
-                ConfigPath = FileResource.ConfigDirectory + "\\" + FileResource.LogSettings;
+                ConfigPath = FileResource.ConfigDirectory + "/" + FileResource.LogSettings;
             }
             else
             {
-                ConfigPath = FileResource.ConfigDirectory + "\\" + CurrentAssemblyName + FileResource.LogConfigBaseName;
+                ConfigPath = FileResource.ConfigDirectory + "/" + CurrentAssemblyName + FileResource.LogConfigBaseName;
             }
 
             XmlConfigurator.ConfigureAndWatch(new FileInfo(ConfigPath));
