@@ -1,7 +1,6 @@
 using Common.Configurations;
 using Common.Helpers;
 using Common.Resources;
-using System.IO;
 using System.Configuration;
 
 namespace Common
@@ -19,7 +18,6 @@ namespace Common
         {
             if (SystemConfigData == null)
             {
-                Path.Combine(ConfigurationManager.RootPath, FileResource.SystemSettings);
                 SystemConfigData = FileHelper.DeserializeConfiguration<SystemSettings>(ConfigurationManager.RootPath + FileResource.SystemSettings);
             }
 
@@ -30,7 +28,6 @@ namespace Common
         {
             if (AS400ExporterConfigData == null)
             {
-                Path.Combine(ConfigurationManager.RootPath, FileResource.AS400ExporterSettings);
                 AS400ExporterConfigData = FileHelper.DeserializeConfiguration<AS400ExporterSettings>(ConfigurationManager.RootPath + FileResource.AS400ExporterSettings);
             }
 
@@ -41,7 +38,6 @@ namespace Common
         {
             if (EdiExporterConfigData == null)
             {
-                Path.Combine(ConfigurationManager.RootPath, FileResource.EdiExporterSettings);
                 EdiExporterConfigData = FileHelper.DeserializeConfiguration<EdiExporterSettings>(ConfigurationManager.RootPath + FileResource.EdiExporterSettings);
             }
 
@@ -54,7 +50,6 @@ namespace Common
         {
             if (JdeExporterConfigData == null)
             {
-                Path.Combine(ConfigurationManager.RootPath, FileResource.JdeExporterSettings);
                 JdeExporterConfigData = FileHelper.DeserializeConfiguration<JdeExporterSettings>(ConfigurationManager.RootPath + FileResource.JdeExporterSettings);
             }
 
