@@ -19,7 +19,7 @@ namespace Common.Tests
         [Fact]
         public void ReportIsMailedToTheRecipients()
         {
-            using (SimpleSmtpServer Server = SimpleSmtpServer.Start(2525))
+            using (SimpleSmtpServer Server = SimpleSmtpServer.Start(ConfigurationManager.GetSystemSettings().SmtpPort))
             {
                 EmailHelper.SendGeneratedReportEmail(WriteReport("TESL_20261211.csv"));
 
@@ -33,7 +33,7 @@ namespace Common.Tests
         [Fact]
         public void CsvAndTxtAreMailedTogether()
         {
-            using (SimpleSmtpServer Server = SimpleSmtpServer.Start(2525))
+            using (SimpleSmtpServer Server = SimpleSmtpServer.Start(ConfigurationManager.GetSystemSettings().SmtpPort))
             {
                 EmailHelper.SendGeneratedReportEmail(WriteReport("LORN_20261211.csv"), WriteReport("LORN_20261211.txt"));
 
